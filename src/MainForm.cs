@@ -139,7 +139,15 @@ namespace ElreVik
         {
             this._SetControlsEnabled(true);
 
-            MessageBox.Show("Process complete.","Done");
+            // An exception thrown by the export, such as a failed copy, stops it partway.
+            if (e.Error != null)
+            {
+                MessageBox.Show("The export stopped: " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                MessageBox.Show("Process complete.","Done");
+            }
             ResultsTextBox.Text += Environment.NewLine + "Started: " + _startTime + ",  Completed: " + DateTime.Now;
         }
 

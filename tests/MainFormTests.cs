@@ -70,6 +70,17 @@ namespace ElreVik.Tests
             Assert.True(run.ButtonEnabled);
         }
 
+        [Fact]
+        public void ExportThatStopsPartwayIsReportedAsAnError()
+        {
+            // A file stands where the Grantor folder must be made, so the first copy fails.
+            Run run = Click("ExportGranteeButton", "localhost", "lanterixlaserfiche", "Grantor");
+
+            Assert.Equal(new[] { "Error" }, run.Captions);
+            Assert.Equal(new[] { "Grantor" }, run.Files);
+            Assert.True(run.ButtonEnabled);
+        }
+
         private class Run
         {
             public List<string> Captions = new List<string>();
@@ -80,13 +91,18 @@ namespace ElreVik.Tests
 
         /// <summary>
         /// Shows the form, fills it in, clicks the button and pumps messages until a message box
-        /// opens; a timer closes each message box and keeps its caption.
+        /// opens; a timer closes each message box and keeps its caption. The output folder starts
+        /// with the given empty files.
         /// </summary>
-        private static Run Click(string button, string server, string database)
+        private static Run Click(string button, string server, string database, params string[] files)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             string output = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(output);
+            foreach (string file in files)
+            {
+                File.WriteAllText(Path.Combine(output, file), "");
+            }
             Run run = new Run();
 
             using (MainForm form = new MainForm())
