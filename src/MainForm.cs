@@ -506,6 +506,11 @@ namespace ElreVik
             {
                 return;
             }
+            else if (this.OutputFolderTextBox.Text == "")
+            {
+                // An empty folder would put the images in the working directory.
+                MessageBox.Show("Please choose an image output folder.", "No Output Folder", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             else {
                 // The buttons stay disabled until RunWorkerCompleted, since starting the worker
                 // again while it is busy throws InvalidOperationException.
