@@ -73,7 +73,7 @@ namespace ElreVik.Tests
         [Fact]
         public void ExportThatStopsPartwayIsReportedAsAnError()
         {
-            // A file stands where the Grantor folder must be made, so the first copy fails.
+            // A file stands where the Grantor folder must be made, so making it fails on the first page.
             Run run = Click("ExportGranteeButton", "localhost", "lanterixlaserfiche", "Grantor");
 
             Assert.Equal(new[] { "Error" }, run.Captions);
