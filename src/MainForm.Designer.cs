@@ -16,7 +16,7 @@ namespace ElreVik
         private System.Windows.Forms.Button ExportGranteeButton;
         private System.Windows.Forms.Button ExportMiscButton;
         private System.Windows.Forms.Button ExportMarriageButton;
-        private System.Windows.Forms.Button ExportReceiptionButton;
+        private System.Windows.Forms.Button ExportReceptionButton;
 
         protected override void Dispose(bool disposing)
         {
@@ -41,7 +41,7 @@ namespace ElreVik
             this.ExportGranteeButton = new System.Windows.Forms.Button();
             this.ExportMiscButton = new System.Windows.Forms.Button();
             this.ExportMarriageButton = new System.Windows.Forms.Button();
-            this.ExportReceiptionButton = new System.Windows.Forms.Button();
+            this.ExportReceptionButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // VersionLabel
@@ -156,22 +156,22 @@ namespace ElreVik
             this.ExportMarriageButton.UseVisualStyleBackColor = true;
             this.ExportMarriageButton.Click += new System.EventHandler(this.ExportMarriageButton_Click);
             // 
-            // ExportReceiptionButton
+            // ExportReceptionButton
             // 
-            this.ExportReceiptionButton.Location = new System.Drawing.Point(727, 115);
-            this.ExportReceiptionButton.Name = "ExportReceiptionButton";
-            this.ExportReceiptionButton.Size = new System.Drawing.Size(157, 32);
-            this.ExportReceiptionButton.TabIndex = 26;
-            this.ExportReceiptionButton.Text = "Export Reception Index";
-            this.ExportReceiptionButton.UseVisualStyleBackColor = true;
-            this.ExportReceiptionButton.Click += new System.EventHandler(this.ExportReceiptionButton_Click);
+            this.ExportReceptionButton.Location = new System.Drawing.Point(727, 115);
+            this.ExportReceptionButton.Name = "ExportReceptionButton";
+            this.ExportReceptionButton.Size = new System.Drawing.Size(157, 32);
+            this.ExportReceptionButton.TabIndex = 26;
+            this.ExportReceptionButton.Text = "Export Reception Index";
+            this.ExportReceptionButton.UseVisualStyleBackColor = true;
+            this.ExportReceptionButton.Click += new System.EventHandler(this.ExportReceptionButton_Click);
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(897, 597);
-            this.Controls.Add(this.ExportReceiptionButton);
+            this.Controls.Add(this.ExportReceptionButton);
             this.Controls.Add(this.ExportMarriageButton);
             this.Controls.Add(this.ExportMiscButton);
             this.Controls.Add(this.ExportGranteeButton);

@@ -181,7 +181,7 @@ namespace ElreVik
             this.ExportGranteeButton.Enabled = enabled;
             this.ExportMiscButton.Enabled = enabled;
             this.ExportMarriageButton.Enabled = enabled;
-            this.ExportReceiptionButton.Enabled = enabled;
+            this.ExportReceptionButton.Enabled = enabled;
         }
 
         private string _GetConnectionString(string serverName, string databaseName)
@@ -485,7 +485,7 @@ namespace ElreVik
             this._StartExport(Enums.ExportType.Grantee);
         }
 
-        private void ExportReceiptionButton_Click(object sender, EventArgs e)
+        private void ExportReceptionButton_Click(object sender, EventArgs e)
         {
             this._StartExport(Enums.ExportType.Reception);
         }

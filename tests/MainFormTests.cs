@@ -34,7 +34,7 @@ namespace ElreVik.Tests
         [InlineData("ExportMarriageButton", new[] {
             "Brown (1950-01-02)/Green/302-0001.tif",
             "Smith (2001-05-17 - 2001-06-01)/Jones/301-0001.tif" })]
-        [InlineData("ExportReceiptionButton", new[] {
+        [InlineData("ExportReceptionButton", new[] {
             "Elm St/Book 12 (2003-03-03 - 2003-04-04)/402-0001.tif",
             "Main St - Lot 4/Book 05 (2001-05-17)/401-0001.tif" })]
         public void ExportCopiesEachPageIntoItsFolders(string button, string[] expected)
