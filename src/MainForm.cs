@@ -76,17 +76,15 @@ namespace ElreVik
 
                 try
                 {
-                    connection = new OleDbConnection();
                     connection.ConnectionString = connectionString;
                     connection.Open();
                     validConnection = true;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // A failed connect is reported and the export is skipped; the worker still
                     // completes normally.
-                    object userState = "Could not connect to " + connectionString;
-                    myWorker.ReportProgress(0, userState);
+                    myWorker.ReportProgress(0, "Could not connect to " + connectionString);
                 }
 
                 // Set before the export starts because _DoExport reads the output root from this
@@ -95,8 +93,7 @@ namespace ElreVik
 
                 if (validConnection)
                 {
-                    object userState = "Starting export." + Environment.NewLine;
-                    myWorker.ReportProgress(0, userState);
+                    myWorker.ReportProgress(0, "Starting export." + Environment.NewLine);
 
                     // Reset here so the reported start time excludes connecting.
                     _startTime = DateTime.Now;
@@ -206,10 +203,10 @@ namespace ElreVik
                 default:
                     try
                     {
-                        string path = Path.GetFullPath(currentValue);
+                        Path.GetFullPath(currentValue);
                         return currentValue;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         if (currentValue.Contains(Environment.NewLine)) {
                             string newCurrentValue = currentValue.Substring(0, currentValue.IndexOf(Environment.NewLine));
