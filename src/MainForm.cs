@@ -36,8 +36,8 @@ namespace ElreVik
             {
                 // CurrentDeployment throws outside a ClickOnce install, so the assembly version is
                 // used there instead.
-                return System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed
-                       ? System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion.ToString()
+                return ApplicationDeployment.IsNetworkDeployed
+                       ? ApplicationDeployment.CurrentDeployment.CurrentVersion.ToString()
                         : Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
         }
@@ -260,30 +260,30 @@ namespace ElreVik
                 // folderCount decides how many subfolder columns are read. It must not exceed the
                 // columns the query selects, since reading an absent column from the reader
                 // throws. Marriage passes 4 and selects no subfolder5 or subfolder6.
-                if (folderCount >= 1 && !System.DBNull.Value.Equals(reader["subfolder"]))
+                if (folderCount >= 1 && !DBNull.Value.Equals(reader["subfolder"]))
                 {
                     subfolder1 = (string)reader["subfolder"];
                 }
 
-                if (folderCount >= 2 && !System.DBNull.Value.Equals(reader["subfolder2"]))
+                if (folderCount >= 2 && !DBNull.Value.Equals(reader["subfolder2"]))
                 {
                     // A '/' would split the value into nested folders, so it is replaced with '-'.
                     subfolder2 = ((string)reader["subfolder2"]).Replace("/", "-");
                 }
 
-                if (folderCount >= 3 && !System.DBNull.Value.Equals(reader["subfolder3"]))
+                if (folderCount >= 3 && !DBNull.Value.Equals(reader["subfolder3"]))
                 {
                     subfolder3 = ((string)reader["subfolder3"]).Replace("/", "-");
                 }
 
-                if (folderCount >= 4 && !System.DBNull.Value.Equals(reader["subfolder4"]))
+                if (folderCount >= 4 && !DBNull.Value.Equals(reader["subfolder4"]))
                 {
                     subfolder4 = (string)reader["subfolder4"];
                 }
 
                 // A null subfolder5 becomes the folder "NV". The queries select an empty string
                 // here, which _GetValidPath returns as empty, so no folder level is added.
-                if (folderCount >= 5 && System.DBNull.Value.Equals(reader["subfolder5"]))
+                if (folderCount >= 5 && DBNull.Value.Equals(reader["subfolder5"]))
                 {
                     subfolder5 = "NV"; // No Value
                 }
@@ -292,7 +292,7 @@ namespace ElreVik
                     subfolder5 = this._GetValidPath((string)reader["subfolder5"]);
                 }
 
-                if (folderCount >= 6 && !System.DBNull.Value.Equals(reader["subfolder6"]))
+                if (folderCount >= 6 && !DBNull.Value.Equals(reader["subfolder6"]))
                 {
                     // Pads single-digit book values, e.g. "5" becomes "Book 05".
                     subfolder6 = "Book " + ((string)reader["subfolder6"]).PadLeft(2, '0');
