@@ -159,7 +159,7 @@ namespace ElreVik
             }
         }
 
-        private bool _ValidConnection()
+        private bool _ValidDatabaseFields()
         {
             // Checks only that both fields are filled. The server is first contacted when the
             // worker opens the connection.
@@ -499,7 +499,7 @@ namespace ElreVik
 
         private void _StartExport(Enums.ExportType type)
         {
-            if (this._ValidConnection() == false)
+            if (this._ValidDatabaseFields() == false)
             {
                 return;
             }
