@@ -23,8 +23,7 @@ namespace ElreVik
             {
                 if (_alphabet == null)
                 {
-                    string alpha = "abcdefghijklmnopqrstuvwxyz";
-                    _alphabet = alpha.ToCharArray();
+                    _alphabet = "abcdefghijklmnopqrstuvwxyz".ToCharArray();
                 }
                 return _alphabet;
             }
